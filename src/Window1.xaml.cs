@@ -40,6 +40,11 @@ namespace Learns
         /// Pairs already asked, recorded only while abab is false.
         /// </summary>
         string[] end = new string[] { };
+        /// <summary>
+        /// One generator for the whole quiz: a new time-seeded one per draw repeats the same index
+        /// within a clock tick.
+        /// </summary>
+        Random rand = new Random();
         public Window1()
         {
             InitializeComponent();
@@ -76,7 +81,9 @@ namespace Learns
         }
         private void Window_Activated(object sender, EventArgs e)
         {
-            // Draws a new question whenever the window is activated, starting with the first Show.
+            // Draws the first question on the first Show. Later activations, such as when an error
+            // box closes, keep the question that checkans draws.
+            Activated -= Window_Activated;
             gener();
         }
 
@@ -108,7 +115,6 @@ namespace Learns
             string rawData = words;
             // Entries are separated by commas. An empty words string still gives one empty entry.
             readText = rawData.Split(',');
-            Random rand = new Random();
             att.Content = ("Attempts: " + Attempts.ToString());
             sus.Content = ("Success: " + Succes.ToString());
             fai.Content = ("Fails: " + Errors.ToString());
@@ -116,6 +122,11 @@ namespace Learns
             num01 = rand.Next(0, readText.Length);
             if (abab == false)
             {
+                // Once every pair has been asked, a new round starts, or no draw could succeed.
+                if (Array.TrueForAll(readText, pair => Array.IndexOf(end, pair) >= 0))
+                {
+                    end = new string[] { };
+                }
                 // Finding the drawn pair in end starts a fresh draw.
                 foreach (string i in end)
                 {
