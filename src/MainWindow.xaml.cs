@@ -16,8 +16,8 @@ namespace Learns
         /// <summary>
         /// All three start true to match IsChecked="True" on check2, check1 and check3.
         /// </summary>
-        private bool abba = true;
-        private bool abab = true;
+        private bool bothDirections = true;
+        private bool repeatWords = true;
         private bool save = true;
         public MainWindow()
         {
@@ -107,8 +107,8 @@ namespace Learns
                     }
                     final.Save();
                 }
-                test.abba = abba;
-                test.abab = abab;
+                test.bothDirections = bothDirections;
+                test.repeatWords = repeatWords;
                 // The quiz uses only the text just typed, even when it was also appended to the
                 // stored words.
                 test.words = textBox1.Text;
@@ -119,14 +119,15 @@ namespace Learns
 
         private void check1_Click(object sender, RoutedEventArgs e)
         {
-            // check1 ("Repeat words") sets abab. check2 ("Ask in both directions") sets abba.
+            // check1 ("Repeat words") sets repeatWords. check2 ("Ask in both directions") sets
+            // bothDirections.
             if (check1.IsChecked == true)
             {
-                abab = true;
+                repeatWords = true;
             }
             else
             {
-                abab = false;
+                repeatWords = false;
             }
         }
 
@@ -146,11 +147,11 @@ namespace Learns
         {
             if (check2.IsChecked == true)
             {
-                abba = true;
+                bothDirections = true;
             }
             else
             {
-                abba = false;
+                bothDirections = false;
             }
         }
 
@@ -182,8 +183,8 @@ namespace Learns
             }
             else
             {
-                test.abba = abba;
-                test.abab = abab;
+                test.bothDirections = bothDirections;
+                test.repeatWords = repeatWords;
                 // Here the quiz uses every stored entry.
                 test.words = final["Words"].ToString();
                 test.Show();

@@ -26,18 +26,19 @@ namespace Learns
         int Succes = 0;
         int Attempts = 0;
         /// <summary>
-        /// abba lets questions go in both directions, and abab lets a pair come up again.
+        /// bothDirections lets questions go in both directions, and repeatWords lets a pair come up
+        /// again.
         /// MainWindow sets both before Show.
         /// </summary>
-        public bool abba = true;
-        public bool abab = true;
+        public bool bothDirections = true;
+        public bool repeatWords = true;
         public string words = "";
         /// <summary>
         /// 0 shows two and expects one. 1 shows one and expects two.
         /// </summary>
         int mode = 0;
         /// <summary>
-        /// Pairs already asked, recorded only while abab is false.
+        /// Pairs already asked, recorded only while repeatWords is false.
         /// </summary>
         string[] end = new string[] { };
         /// <summary>
@@ -120,7 +121,7 @@ namespace Learns
             fai.Content = ("Fails: " + Errors.ToString());
             // The upper bound is exclusive, so the index always falls within readText.
             num01 = rand.Next(0, readText.Length);
-            if (abab == false)
+            if (repeatWords == false)
             {
                 // Once every pair has been asked, a new round starts, or no draw could succeed.
                 if (Array.TrueForAll(readText, pair => Array.IndexOf(end, pair) >= 0))
@@ -151,7 +152,7 @@ namespace Learns
             {
                 one = one.Substring(1);
             }
-            if (abba == true)
+            if (bothDirections == true)
             {
                 // Next(0, 2) yields 0 or 1.
                 mode = rand.Next(0, 2);
