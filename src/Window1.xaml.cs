@@ -21,7 +21,7 @@ namespace Learns
         /// <summary>
         /// Index into readText of the pair being asked.
         /// </summary>
-        int num01 = new int();
+        int pairIndex = new int();
         int Errors = 0;
         int Succes = 0;
         int Attempts = 0;
@@ -120,7 +120,7 @@ namespace Learns
             sus.Content = ("Success: " + Succes.ToString());
             fai.Content = ("Fails: " + Errors.ToString());
             // The upper bound is exclusive, so the index always falls within readText.
-            num01 = rand.Next(0, readText.Length);
+            pairIndex = rand.Next(0, readText.Length);
             if (repeatWords == false)
             {
                 // Once every pair has been asked, a new round starts, or no draw could succeed.
@@ -131,19 +131,19 @@ namespace Learns
                 // Finding the drawn pair in end starts a fresh draw.
                 foreach (string i in end)
                 {
-                    if (i == readText[num01])
+                    if (i == readText[pairIndex])
                     {
                         gener();
                     }
                 }
                 Array.Resize(ref end, end.Length + 1);
-                end[end.Length - 1] = readText[num01];
+                end[end.Length - 1] = readText[pairIndex];
             }
             // The greedy first group splits at the last " = ", so "a = b = c" gives one "a = b"
             // and two "c". An entry without " = " leaves both halves empty.
             var reg = new Regex(@"([\s\S]*) = ([\s\S]*)");
             Match match;
-            match = reg.Match(readText[num01]);
+            match = reg.Match(readText[pairIndex]);
             one = match.Groups[1].ToString();
             two = match.Groups[2].ToString();
             // Every entry after the first follows ", ", so " Red = Czerwony" keeps one leading
