@@ -113,9 +113,8 @@ namespace Learns
         private void gener()
         {
             response.Text = "";
-            string rawData = words;
             // Entries are separated by commas. An empty words string still gives one empty entry.
-            readText = rawData.Split(',');
+            readText = words.Split(',');
             att.Content = ("Attempts: " + Attempts.ToString());
             sus.Content = ("Success: " + Succes.ToString());
             fai.Content = ("Fails: " + Errors.ToString());
@@ -175,9 +174,8 @@ namespace Learns
         {
             if (mode == 0)
             {
-                string value = response.Text;
                 // Case is ignored. Any other difference, including spaces, counts as wrong.
-                if (value.ToLower() == one.ToLower())
+                if (response.Text.ToLower() == one.ToLower())
                 {
                     Succes++;
                 }
@@ -206,8 +204,7 @@ namespace Learns
             }
             else
             {
-                string value = response.Text;
-                if (value.ToLower() == two.ToLower())
+                if (response.Text.ToLower() == two.ToLower())
                 {
                     Succes++;
                 }
